@@ -1,0 +1,16 @@
+using System.Linq;
+using System.Web.Http;
+using System.Web.OData;
+using WebApiOdataDefault.Models;
+
+namespace WebApiOdataDefault.Controllers
+{
+    public class BaseController : ODataController
+    {
+        [EnableQuery]
+        public IQueryable<Base> Get()
+        {
+            return CtxHelper.Ctx.Set<Base>();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Linq;
+using System.Web.Http;
+using System.Web.OData;
+using WebApiOdataDefault.Models;
+
+namespace WebApiOdataDefault.Controllers
+{
+    public class DerivedController : ODataController
+    {
+        [EnableQuery]
+        public IQueryable<Derived> Get()
+        {
+            return CtxHelper.Ctx.Set<Derived>();
+        }
+    }
+}

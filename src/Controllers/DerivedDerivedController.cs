@@ -1,0 +1,16 @@
+using System.Linq;
+using System.Web.Http;
+using System.Web.OData;
+using WebApiOdataDefault.Models;
+
+namespace WebApiOdataDefault.Controllers
+{
+    public class DerivedDerivedController : ODataController
+    {
+        [EnableQuery]
+        public IQueryable<DerivedDerived> Get()
+        {
+            return CtxHelper.Ctx.Set<DerivedDerived>();
+        }
+    }
+}
