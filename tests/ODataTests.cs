@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Web.Http;
@@ -32,7 +31,7 @@ namespace WebApiOdataDefault.Tests
         [InlineData("DerivedDerivedDerived", "4")]
         [InlineData("MyEntity", "5,6,7")]
         [InlineData("Base?$expand=BackNav", "1,5,2,3,4,6,7")]
-        [InlineData("DerivedDerivedDerived?$expand=BackNav", "4,6,7")]
+        [InlineData("Base?$filter=Id gt 1&$orderby=Id desc&$top=2&$select=Id", "4,3")]
         [InlineData("MyEntity?$expand=ForwardNav", "5,1,6,4,7,4")]
         public void SetsReturnTheirRows(string query, string ids)
         {
@@ -43,7 +42,7 @@ namespace WebApiOdataDefault.Tests
         [Fact]
         public void FilterOnMissingPropertyIsBadRequest()
         {
-            Assert.Equal(HttpStatusCode.BadRequest, Get("MyEntity?$filter=Missing eq 1").StatusCode);
+            Assert.Equal(400, (int)Get("MyEntity?$filter=Missing eq 1").StatusCode);
         }
     }
 }
