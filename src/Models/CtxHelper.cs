@@ -2,11 +2,9 @@ namespace WebApiOdataDefault
 {
     public class CtxHelper
     {
-        public static Models.MyDbContext Ctx { get; set; }
-
-        static CtxHelper()
+        public static Models.MyDbContext Ctx
         {
-            Ctx = new Models.MyDbContext();
+            get { return new Models.MyDbContext(); }
         }
     }
 }
