@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Web.Http;
@@ -42,7 +43,7 @@ namespace WebApiOdataDefault.Tests
         [Fact]
         public void FilterOnMissingPropertyIsBadRequest()
         {
-            Assert.Equal(400, (int)Get("MyEntity?$filter=Missing eq 1").StatusCode);
+            Assert.Equal(HttpStatusCode.BadRequest, Get("MyEntity?$filter=Missing eq 1").StatusCode);
         }
     }
 }
