@@ -22,7 +22,7 @@ namespace WebApiOdataDefault
     public class SqliteServices : DbProviderServices
     {
         static readonly DbProviderServices Writer =
-            (DbProviderServices)((System.IServiceProvider)SQLiteProviderFactory.Instance).GetService(typeof(DbProviderServices));
+            (DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(DbProviderServices));
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest manifest, DbCommandTree tree)
         {
